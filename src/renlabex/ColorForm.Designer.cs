@@ -435,7 +435,7 @@ namespace RENLABEX
 			// topPanel
 			// 
 			this.topPanel.BackColor = global::System.Drawing.Color.DimGray;
-			this.topPanel.BackgroundImage = global::RENLABEX.Resource._1b;
+			this.topPanel.BackgroundImage = global::RENLABEX.RENLABEX._1b;
 			this.topPanel.Controls.Add(this.lblTitolo);
 			this.topPanel.Controls.Add(this.buttonCloseForm);
 			this.topPanel.Dock = global::System.Windows.Forms.DockStyle.Top;
@@ -449,7 +449,7 @@ namespace RENLABEX
 			this.lblTitolo.BackColor = global::System.Drawing.Color.Transparent;
 			this.lblTitolo.Dock = global::System.Windows.Forms.DockStyle.Fill;
 			this.lblTitolo.ForeColor = global::System.Drawing.Color.White;
-			this.lblTitolo.Image = global::RENLABEX.Resource.colors16;
+			this.lblTitolo.Image = global::RENLABEX.RENLABEX.colors16;
 			this.lblTitolo.ImageAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
 			this.lblTitolo.Location = new global::System.Drawing.Point(0, 0);
 			this.lblTitolo.Name = "lblTitolo";
@@ -466,7 +466,7 @@ namespace RENLABEX
 			this.buttonCloseForm.Dock = global::System.Windows.Forms.DockStyle.Right;
 			this.buttonCloseForm.FlatStyle = global::System.Windows.Forms.FlatStyle.Flat;
 			this.buttonCloseForm.ForeColor = global::System.Drawing.Color.FromArgb(32, 147, 187);
-			this.buttonCloseForm.Image = global::RENLABEX.Resource.close_dark;
+			this.buttonCloseForm.Image = global::RENLABEX.RENLABEX.close_dark;
 			this.buttonCloseForm.Location = new global::System.Drawing.Point(508, 0);
 			this.buttonCloseForm.Name = "buttonCloseForm";
 			this.buttonCloseForm.Size = new global::System.Drawing.Size(22, 22);
@@ -489,7 +489,7 @@ namespace RENLABEX
 			this.Controls.Add(this.groupBox1);
 			this.Font = new global::System.Drawing.Font("Verdana", 8F);
 			this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.None;
-			this.Icon = global::RENLABEX.Resource.colors;
+			this.Icon = global::RENLABEX.RENLABEX.colors;
 			this.Margin = new global::System.Windows.Forms.Padding(4, 3, 4, 3);
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;

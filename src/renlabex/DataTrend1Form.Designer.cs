@@ -285,7 +285,7 @@ namespace RENLABEX
 			// 
 			// bottomPanel
 			// 
-			this.bottomPanel.BackgroundImage = global::RENLABEX.Resources._1b;
+			this.bottomPanel.BackgroundImage = global::RENLABEX.RENLABEX._1b;
 			this.bottomPanel.Controls.Add(this.scrollBarEx1);
 			this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.bottomPanel.Location = new System.Drawing.Point(0, 466);
@@ -307,7 +307,7 @@ namespace RENLABEX
 			// topPanel
 			// 
 			this.topPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(147)))), ((int)(((byte)(187)))));
-			this.topPanel.BackgroundImage = global::RENLABEX.Resources._1b;
+			this.topPanel.BackgroundImage = global::RENLABEX.RENLABEX._1b;
 			this.topPanel.Controls.Add(this.lblTitolo);
 			this.topPanel.Controls.Add(this.buttonSelectCurve);
 			this.topPanel.Controls.Add(this.buttonMinimizeForm);
@@ -326,7 +326,7 @@ namespace RENLABEX
 			this.lblTitolo.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lblTitolo.Font = new System.Drawing.Font("Verdana", 8F);
 			this.lblTitolo.ForeColor = System.Drawing.Color.White;
-			this.lblTitolo.Image = global::RENLABEX.Resources.chart16;
+			this.lblTitolo.Image = global::RENLABEX.RENLABEX.chart16;
 			this.lblTitolo.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.lblTitolo.Location = new System.Drawing.Point(27, 0);
 			this.lblTitolo.Name = "lblTitolo";
@@ -346,7 +346,7 @@ namespace RENLABEX
 			this.buttonSelectCurve.Dock = System.Windows.Forms.DockStyle.Left;
 			this.buttonSelectCurve.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.buttonSelectCurve.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(147)))), ((int)(((byte)(187)))));
-			this.buttonSelectCurve.Image = global::RENLABEX.Resources.arrowdw;
+			this.buttonSelectCurve.Image = global::RENLABEX.RENLABEX.arrowdw;
 			this.buttonSelectCurve.Location = new System.Drawing.Point(0, 0);
 			this.buttonSelectCurve.Name = "buttonSelectCurve";
 			this.buttonSelectCurve.Size = new System.Drawing.Size(27, 22);
@@ -360,7 +360,7 @@ namespace RENLABEX
 			this.buttonMinimizeForm.Dock = System.Windows.Forms.DockStyle.Right;
 			this.buttonMinimizeForm.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.buttonMinimizeForm.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(147)))), ((int)(((byte)(187)))));
-			this.buttonMinimizeForm.Image = global::RENLABEX.Resources.min_dark;
+			this.buttonMinimizeForm.Image = global::RENLABEX.RENLABEX.min_dark;
 			this.buttonMinimizeForm.Location = new System.Drawing.Point(787, 0);
 			this.buttonMinimizeForm.Name = "buttonMinimizeForm";
 			this.buttonMinimizeForm.Size = new System.Drawing.Size(22, 22);
@@ -375,7 +375,7 @@ namespace RENLABEX
 			this.buttonMaximizeForm.Dock = System.Windows.Forms.DockStyle.Right;
 			this.buttonMaximizeForm.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.buttonMaximizeForm.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(147)))), ((int)(((byte)(187)))));
-			this.buttonMaximizeForm.Image = global::RENLABEX.Resources.max_dark;
+			this.buttonMaximizeForm.Image = global::RENLABEX.RENLABEX.max_dark;
 			this.buttonMaximizeForm.Location = new System.Drawing.Point(809, 0);
 			this.buttonMaximizeForm.Name = "buttonMaximizeForm";
 			this.buttonMaximizeForm.Size = new System.Drawing.Size(22, 22);
@@ -389,7 +389,7 @@ namespace RENLABEX
 			this.buttonCloseForm.Dock = System.Windows.Forms.DockStyle.Right;
 			this.buttonCloseForm.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.buttonCloseForm.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(147)))), ((int)(((byte)(187)))));
-			this.buttonCloseForm.Image = global::RENLABEX.Resources.close_dark;
+			this.buttonCloseForm.Image = global::RENLABEX.RENLABEX.close_dark;
 			this.buttonCloseForm.Location = new System.Drawing.Point(831, 0);
 			this.buttonCloseForm.Name = "buttonCloseForm";
 			this.buttonCloseForm.Size = new System.Drawing.Size(35, 22);
@@ -491,7 +491,7 @@ namespace RENLABEX
 			// buttonResizeForm
 			// 
 			this.buttonResizeForm.BackColor = System.Drawing.Color.Transparent;
-			this.buttonResizeForm.BackgroundImage = global::RENLABEX.Resources.triangolon;
+			this.buttonResizeForm.BackgroundImage = global::RENLABEX.RENLABEX.triangolon;
 			this.buttonResizeForm.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 			this.buttonResizeForm.Location = new System.Drawing.Point(426, 13);
 			this.buttonResizeForm.Name = "buttonResizeForm";
@@ -553,7 +553,7 @@ namespace RENLABEX
 			// 
 			this.btnZoomAll.AutoSize = false;
 			this.btnZoomAll.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.btnZoomAll.Image = global::RENLABEX.Resources.zoom_out_down;
+			this.btnZoomAll.Image = global::RENLABEX.RENLABEX.zoom_out_down;
 			this.btnZoomAll.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnZoomAll.MergeAction = System.Windows.Forms.MergeAction.Replace;
 			this.btnZoomAll.MergeIndex = 12;
@@ -566,7 +566,7 @@ namespace RENLABEX
 			// 
 			this.btnZoomDefault.AutoSize = false;
 			this.btnZoomDefault.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.btnZoomDefault.Image = global::RENLABEX.Resources.zoom_star;
+			this.btnZoomDefault.Image = global::RENLABEX.RENLABEX.zoom_star;
 			this.btnZoomDefault.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnZoomDefault.MergeAction = System.Windows.Forms.MergeAction.Replace;
 			this.btnZoomDefault.MergeIndex = 13;
@@ -579,7 +579,7 @@ namespace RENLABEX
 			// 
 			this.btnSwitchChartType.AutoSize = false;
 			this.btnSwitchChartType.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.btnSwitchChartType.Image = global::RENLABEX.Resources.chart32;
+			this.btnSwitchChartType.Image = global::RENLABEX.RENLABEX.chart32;
 			this.btnSwitchChartType.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.btnSwitchChartType.MergeAction = System.Windows.Forms.MergeAction.Replace;
 			this.btnSwitchChartType.Name = "btnSwitchChartType";
@@ -612,7 +612,7 @@ namespace RENLABEX
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.BackColor = System.Drawing.Color.WhiteSmoke;
-			this.BackgroundImage = global::RENLABEX.Resources._1;
+			this.BackgroundImage = global::RENLABEX.RENLABEX._1;
 			this.ClientSize = new System.Drawing.Size(868, 510);
 			this.ControlBox = false;
 			this.Controls.Add(this.toolStrip1);
@@ -620,7 +620,7 @@ namespace RENLABEX
 			this.DoubleBuffered = true;
 			this.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-			this.Icon = global::RENLABEX.Resources._1chart16;
+			this.Icon = global::RENLABEX.RENLABEX._1chart16;
 			this.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
 			this.MinimumSize = new System.Drawing.Size(400, 300);
 			this.Name = "DataTrend1Form";

@@ -211,7 +211,7 @@ namespace RENLABEX
 			System.Windows.Forms.ToolTip ToolTip1 = new System.Windows.Forms.ToolTip();
 			ToolTip1.SetToolTip(this.scrollBarEx1, Program.rm.GetString("ChartScrollCursor"));
 			
-			this.Icon = Resources._1chart16;
+			this.Icon = RENLABEX._1chart16;
 			
 			loadFileData();
 			manageOldRenlabexMessageBox();
@@ -446,7 +446,7 @@ namespace RENLABEX
 			float brightness = myColor.GetBrightness();
 			// A dark grip background, with brightness under 0.55, gets the alternate grip image.
 			if (brightness < 0.55f) {
-				this.buttonResizeForm.BackgroundImage = Resources.triangolo;
+				this.buttonResizeForm.BackgroundImage = RENLABEX.triangolo;
 			}
 			
 			bottomLabel.BackColor = Program.ChartColor2;
@@ -805,7 +805,7 @@ namespace RENLABEX
 				curveSelection.Visible = false;
 				saveSelectionButton.Visible = false;
 				checkBox1.Visible = false;
-				buttonSelectCurve.Image = Resources.arrowdw;
+				buttonSelectCurve.Image = RENLABEX.arrowdw;
 			}
 			if (enableCursorUpdate == true)
 				updateCursor(e.Location);
@@ -945,12 +945,12 @@ namespace RENLABEX
 			
 			if (formWindowState == 1)
 			{
-				this.buttonMaximizeForm.Image = Resources.normal_dark;
+				this.buttonMaximizeForm.Image = RENLABEX.normal_dark;
 				this.buttonResizeForm.Visible = false;
 			}
 			else
 			{
-				this.buttonMaximizeForm.Image = Resources.max_dark;
+				this.buttonMaximizeForm.Image = RENLABEX.max_dark;
 				this.buttonResizeForm.Visible = true;
 			}
 			
@@ -1572,7 +1572,7 @@ namespace RENLABEX
 				curveSelection.Visible = false;
 				saveSelectionButton.Visible = false;
 				checkBox1.Visible = false;
-				buttonSelectCurve.Image = Resources.arrowdw;
+				buttonSelectCurve.Image = RENLABEX.arrowdw;
 			}
 
 		}
@@ -1585,9 +1585,9 @@ namespace RENLABEX
 			saveSelectionButton.Visible = curveSelection.Visible;
 			checkBox1.Visible = curveSelection.Visible;
 			if (curveSelection.Visible)
-				buttonSelectCurve.Image = Resources.arrowup;
+				buttonSelectCurve.Image = RENLABEX.arrowup;
 			else
-				buttonSelectCurve.Image = Resources.arrowdw;
+				buttonSelectCurve.Image = RENLABEX.arrowdw;
 			saveSelectionButton.BringToFront();
 			checkBox1.BringToFront();
 		}
@@ -1622,7 +1622,7 @@ namespace RENLABEX
 		//----------------------------------
 		void DatiToolStripMenuItemClick(object sender, EventArgs e)
 		{
-			RENLABEX.MainForm.mainForm.openSelectedFile(mikFileName);
+			MainForm.mainForm.openSelectedFile(mikFileName);
 		}
 		
 		//----------------------------------
@@ -1938,7 +1938,7 @@ namespace RENLABEX
 				
 			// The other chart type opens for the same file, with the current mask and bounds,
 			// before this window closes.
-			RENLABEX.MainForm.mainForm.openSelectedChart(mikFileName, 1, defaultMask, myRect);
+			MainForm.mainForm.openSelectedChart(mikFileName, 1, defaultMask, myRect);
 			this.Close();
 			this.Dispose();
 		}
