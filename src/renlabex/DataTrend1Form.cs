@@ -1435,7 +1435,7 @@ namespace RENLABEX
 		void selectionChanged(long newSelection)
 		{
 			Curve = GetSelectedValues(newSelection);
-			startRow = 0;
+			startRow = 1;
 			
 			this.zg1.GraphPane.CurveList.Clear();
 			this.zg1.GraphPane.GraphObjList.Clear();

@@ -933,7 +933,7 @@ namespace RENLABEX
 						}
 						// Field 19 becomes a running total. The first row's value is replaced by 0
 						// and later values are added, so 3,2,5 become 0,2,7.
-						if (Program.oldRENLABEX==false)
+						if (Program.oldRENLABEX==false && lineIsGood)
 						{
 							if (RowCount==0)
 							{
