@@ -279,7 +279,7 @@ namespace renlabex {
 			// Form3
 			AutoScaleDimensions = new SizeF(6F, 12F);
 			AutoScaleMode = AutoScaleMode.Font;
-			ClientSize = new Size(289, 191);
+			ClientSize = new Size(289, 234);
 			Controls.Add(checkBoxdel);
 			Controls.Add(buttonok);
 			Controls.Add(buttoniro);

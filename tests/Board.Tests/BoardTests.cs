@@ -1,0 +1,93 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using renlabex;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Board.Tests
+{
+	// The board with the real palette and page list, its pages in a fresh working folder.
+	public class BoardTests : IDisposable
+	{
+		class Board : Form1
+		{
+			public void Stroke(int x1, int y1, int x2, int y2)
+			{
+				OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+				OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
+				OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
+			}
+		}
+
+		string keep = Environment.CurrentDirectory;
+		string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Board f1;
+		Form f5;
+
+		public BoardTests()
+		{
+			Directory.CreateDirectory(folder);
+			Environment.CurrentDirectory = folder;
+			f1 = new Board();
+			f1.Show();
+			// The page list's first start replaces its page on a timer tick.
+			for (int i = 0; i < 25; i++) {
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			foreach (Form f in Application.OpenForms)
+				if (f is Form5)
+					f5 = f;
+		}
+
+		public void Dispose()
+		{
+			f1.tegakikaijo();
+			// Mono leaves the owned palette and page list open when the board closes.
+			while (Application.OpenForms.Count > 0)
+				Application.OpenForms[0].Close();
+			Application.DoEvents();
+			Environment.CurrentDirectory = keep;
+			Directory.Delete(folder, true);
+		}
+
+		static bool Ink(string page, int x, int y)
+		{
+			using (Bitmap b = new Bitmap(page))
+				return b.GetPixel(x, y).ToArgb() != Color.White.ToArgb();
+		}
+
+		[Fact]
+		public void EachPageKeepsItsDrawing()
+		{
+			f1.Stroke(100, 100, 200, 100);
+			string first = f1.f5fname;
+			Assert.True(Ink(first, 150, 100));
+
+			((Button)f5.Controls["buttontuika"]).PerformClick();
+			Assert.NotEqual(first, f1.f5fname);
+			Assert.False(Ink(f1.f5fname, 150, 100));
+
+			((ListBox)f5.Controls["listBox1"]).SelectedIndex = 0;
+			Assert.Equal(first, f1.f5fname);
+			// A stroke on the selected page is saved over the loaded image, so both strokes stay.
+			f1.Stroke(100, 300, 200, 300);
+			Assert.True(Ink(first, 150, 100));
+			Assert.True(Ink(first, 150, 300));
+		}
+
+		[Fact]
+		public void UndoRemovesTheLastStroke()
+		{
+			f1.Stroke(100, 100, 200, 100);
+			f1.Stroke(100, 300, 200, 300);
+			f1.undosuru();
+			Assert.True(Ink(f1.f5fname, 150, 100));
+			Assert.False(Ink(f1.f5fname, 150, 300));
+		}
+	}
+}
