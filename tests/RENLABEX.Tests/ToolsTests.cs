@@ -24,10 +24,10 @@ namespace RENLABEX.Tests
 
 		internal static DataGridView Import(string[] lines, out bool extended, out int errors)
 		{
-			Program.LoadSettings();
 			string path = Path.GetTempFileName();
 			File.WriteAllLines(path, lines);
 			DataGridView grid = new DataGridView();
+			grid.AllowUserToAddRows = false;
 			Assert.True(Tools.ImportMikFile(path, grid, out extended, out errors));
 			File.Delete(path);
 			return grid;
@@ -48,9 +48,16 @@ namespace RENLABEX.Tests
 		{
 			bool extended;
 			int errors;
+			Program.LoadSettings();
 			Program.showEcuErrors = true;
 			Program.showEcuMessages = true;
-			DataGridView grid = Import(new[] { Record(1, 250, 0, 0, 300), Record(2, 300, 4, 0, 200), Record(3, 0, 0, 1, 250) }, out extended, out errors);
+			// A bad line of 100 characters in 19 fields is skipped with the warning.
+			string bad = Record(5, 5, 0, 0, 9999).Remove(4, 1).Insert(4, "0");
+			string[] text = new string[1];
+			var closer = Dialogs.CloseNextMessageBox(text);
+			DataGridView grid = Import(new[] { Record(1, 250, 0, 0, 300), Record(2, 300, 4, 0, 200), bad, Record(3, 0, 0, 1, 250) }, out extended, out errors);
+			closer.Join();
+			Assert.Equal(Program.productName, text[0]);
 			Assert.True(extended);
 			Assert.Equal(16, grid.ColumnCount);
 			Assert.Equal(3, grid.Rows.Count);
@@ -72,16 +79,13 @@ namespace RENLABEX.Tests
 		}
 
 		[Fact]
-		public void ImportReadsOldRecordsInHalfSecondStepsAndWarnsOfBadLines()
+		public void ImportReadsOldRecordsInHalfSecondSteps()
 		{
 			bool extended;
 			int errors;
 			string old = Record(1, 100, 0, 0, 0).Substring(0, 94);
-			string[] text = new string[1];
-			var closer = Dialogs.CloseNextMessageBox(text);
-			DataGridView grid = Import(new[] { old, "1|2|3", old, Record(9, 9, 0, 0, 0) + "|", old }, out extended, out errors);
-			closer.Join();
-			Assert.Equal(Program.productName, text[0]);
+			Program.LoadSettings();
+			DataGridView grid = Import(new[] { old, old, old }, out extended, out errors);
 			Assert.True(Program.oldRENLABEX);
 			Assert.Equal(3, grid.Rows.Count);
 			Assert.Equal((1.0).ToString("0.000"), grid.Rows[2].Cells[15].Value);
