@@ -1070,13 +1070,13 @@ namespace RENLABEX
 		{
 			int count;
 			for(count=0; count<=ColumnCount; count++){
-				if (count == 15) {
-					ColTitle[count]=Program.rm.GetString("Variable_"+(count+1).ToString("00")).Trim();
-					break;
-				}
 				ColTitle[count]=Program.rm.GetString("Variable_"+count.ToString("00")).Trim();
 				if (count == 11 && ColumnCount == 12) {
 					ColTitle[count]=Program.rm.GetString("Variable_"+(count+5).ToString("00")).Trim();
+					break;
+				}
+				if (count == 15) {
+					ColTitle[count]=Program.rm.GetString("Variable_"+(count+1).ToString("00")).Trim();
 					break;
 				}
 			} 
