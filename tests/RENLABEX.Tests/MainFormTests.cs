@@ -22,8 +22,7 @@ namespace RENLABEX.Tests
 		public MainFormTests()
 		{
 			Program.LoadSettings();
-			// Without the column titles of the string tables (issue 5) the import stops on a
-			// message box: the tests fail here instead.
+			// Without the column titles the import stops on a message box: the tests fail here instead.
 			Assert.NotNull(Program.rm.GetString("Variable_16"));
 			Program.useInterpolation = false;
 			Program.interpolationValues = 1;
@@ -181,7 +180,6 @@ namespace RENLABEX.Tests
 			Assert.Same(multiple, owner());
 		}
 
-		// Needs the string tables of issue 5 (IT and EN).
 		[Fact]
 		public void ChoosingALanguageInTheMenuChangesTheTexts()
 		{
