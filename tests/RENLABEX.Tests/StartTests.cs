@@ -1,6 +1,4 @@
-using System;
 using System.Threading;
-using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -13,19 +11,14 @@ namespace RENLABEX.Tests
 		[Fact]
 		public void StartEndsAtTheEvaluationCheck()
 		{
+			string[] caption = new string[1];
+			Thread closer = Dialogs.CloseNextMessageBox(caption);
 			Thread main = new Thread(Program.Main);
 			main.SetApartmentState(ApartmentState.STA);
 			main.Start();
-			Form message = null;
-			for (int i = 0; i < 200 && message == null; i++) {
-				Thread.Sleep(100);
-				foreach (Form f in Application.OpenForms)
-					message = f;
-			}
-			Assert.NotNull(message);
-			Assert.Equal("RENLABEX Viewer", message.Text);
-			message.BeginInvoke(new MethodInvoker(message.Close));
-			Assert.True(main.Join(10000));
+			Assert.True(main.Join(20000));
+			closer.Join();
+			Assert.Equal("RENLABEX Viewer", caption[0]);
 			Assert.Null(MainForm.mainForm);
 		}
 	}
