@@ -114,6 +114,23 @@ namespace RENLABEX.Tests
 			assertCurve(panes[2].CurveList.Single(), grid, 4);
 		}
 
+		// Row 5's error bar starts at row 5's time (2500 ms) in both types, also after the
+		// interpolation check box has rebuilt the chart.
+		[Fact]
+		public void ErrorBarsStartAtTheirRowsTime()
+		{
+			Program.useInterpolation = true;
+			Program.interpolationValues = 10;
+			for (int type = 1; type <= 2; type++) {
+				form.openSelectedChart(mikFile, type, 3, chartRect());
+				Form chart = form.ActiveMdiChild;
+				ZedGraphControl errors = (ZedGraphControl)chart.GetType().GetField("zg2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chart);
+				PointPairList bar = (PointPairList)errors.GraphPane.CurveList.Last().Points;
+				Assert.Equal(2500, bar.First(p => p.Y != double.MaxValue).X);
+				chart.Close();
+			}
+		}
+
 		[Fact]
 		public void ColumnWidthsAreKeptWhenTheDataWindowCloses()
 		{
