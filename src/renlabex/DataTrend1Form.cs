@@ -1580,7 +1580,7 @@ namespace RENLABEX
 		//----------------------------------
 		void ButtonSelectCurveClick(object sender, EventArgs e)
 		{
-			this.BringToFront();
+			this.Activate();
 			curveSelection.Visible = !curveSelection.Visible;
 			saveSelectionButton.Visible = curveSelection.Visible;
 			checkBox1.Visible = curveSelection.Visible;
@@ -1829,7 +1829,7 @@ namespace RENLABEX
 		//----------------------------------
 		void LblTitoloClick(object sender, EventArgs e)
 		{
-			this.BringToFront();
+			this.Activate();
 		}
 		
 		//----------------------------------
@@ -1903,19 +1903,19 @@ namespace RENLABEX
 		//----------------------------------
 		void Zg1Click(object sender, EventArgs e)
 		{
-			this.BringToFront();
+			this.Activate();
 		}
 		
 		//----------------------------------
 		void Zg2Click(object sender, EventArgs e)
 		{
-			this.BringToFront();
+			this.Activate();
 		}
 		
 		//----------------------------------
 		void ScrollBarEx1Click(object sender, EventArgs e)
 		{
-			this.BringToFront();
+			this.Activate();
 			oldRenlabexLabel.Visible = false;
 			oldRenlabexLabel.Dispose();
 		}

@@ -1159,7 +1159,7 @@ namespace RENLABEX
 
         void ButtonSelectCurveClick(object sender, System.EventArgs e)
         {
-            BringToFront();
+            Activate();
             this.curveSelection.Visible = !this.curveSelection.Visible;
             this.saveSelectionButton.Visible = this.curveSelection.Visible;
             this.checkBox1.Visible = this.curveSelection.Visible;
@@ -1637,7 +1637,7 @@ namespace RENLABEX
 
         void LblTitoloClick(object sender, System.EventArgs e)
         {
-            this.BringToFront();
+            this.Activate();
         }
 
         void DataTrendFormDeactivate(object sender, System.EventArgs e)
@@ -1699,17 +1699,17 @@ namespace RENLABEX
 
         void Zg1Click(object sender, System.EventArgs e)
         {
-            this.BringToFront();
+            this.Activate();
         }
 
         void Zg2Click(object sender, System.EventArgs e)
         {
-            this.BringToFront();
+            this.Activate();
         }
 
         void ScrollBarEx1Click(object sender, System.EventArgs e)
         {
-            this.BringToFront();
+            this.Activate();
             this.oldRenlabexLabel.Visible = false;
             this.oldRenlabexLabel.Dispose();
         }

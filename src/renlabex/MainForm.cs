@@ -21,11 +21,14 @@ namespace RENLABEX
 			LanguageUpdate();
 			refreshRecentFiles();
 			Languages.LanguageChanged += LanguageUpdate;
-			// Mono raises no MdiChildActivate when the active child closes, so the merge is also
-			// redone once a child has left the MDI client.
+			// Mono raises no MdiChildActivate when the active child closes, or when a click on a
+			// child activates it, so the merge is also redone once a child has left the MDI client
+			// and whenever a child is activated.
 			foreach (Control control in Controls)
-				if (control is MdiClient)
+				if (control is MdiClient) {
 					control.ControlRemoved += delegate { BeginInvoke(new MethodInvoker(mergeActiveChild)); };
+					control.ControlAdded += delegate(object sender, ControlEventArgs e) { ((Form)e.Control).Activated += delegate { mergeActiveChild(); }; };
+				}
 		}
 		
 		public void LanguageUpdate(){

@@ -197,6 +197,27 @@ namespace RENLABEX.Tests
 			Assert.Same(multiple, owner());
 		}
 
+		// A click on a chart's title brings it forward over the data window opened from it: the chart
+		// is then the active child, with its menu merged and the Chart command off.
+		[Fact]
+		public void AChartClickedOverItsDataWindowIsActive()
+		{
+			ToolStripItem chartCommand = ((ToolStrip)form.Controls["toolStrip1"]).Items["btnChart"];
+			for (int type = 1; type <= 2; type++) {
+				form.openSelectedChart(mikFile, type, 3, chartRect());
+				Form chart = form.ActiveMdiChild;
+				Application.DoEvents();
+				chart.GetType().GetMethod("DatiToolStripMenuItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { null, EventArgs.Empty });
+				Application.DoEvents();
+				Assert.True(chartCommand.Enabled);
+				chart.GetType().GetMethod("LblTitoloClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { null, EventArgs.Empty });
+				Application.DoEvents();
+				Assert.Same(chart, form.ActiveMdiChild);
+				Assert.Contains(form.MainMenuStrip.Items.Cast<ToolStripItem>(), i => i.Available && i.Text == Program.rm.GetString("Show"));
+				Assert.False(chartCommand.Enabled);
+			}
+		}
+
 		[Fact]
 		public void ChoosingALanguageInTheMenuChangesTheTexts()
 		{
