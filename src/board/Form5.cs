@@ -178,9 +178,10 @@ timer2.Enabled=false;
                     }
                 }
 			// Rows are sized at 20 pixels here but at 18 elsewhere; the form height is the list
-			// top (99) plus the list plus a 6 pixel margin, so 3 pages give 99+60+6 = 165.
+			// top plus the list plus a 6 pixel margin, so 3 pages give 99+60+6 = 165 at the
+			// designed top of 99. The top is read, as the form scales it with the font.
 			listBox1.Height = listBox1.Items.Count*20;
-			Height=99+listBox1.Height+6;
+			Height=listBox1.Top+listBox1.Height+6;
 		/////////////////
 		         string readstfnamedat=string.Empty;//画像ファイル名ファイルの中に全部入ってて読み込む
                  StreamReader sr2 = new StreamReader(fnamedat);
@@ -312,6 +313,10 @@ string tmdate=yearSt+monthSt+daySt+hourSt+minuteSt+secondSt;
 			//listBox1はテキストを変更したとき操作されて変更したとみなされちゃうのでtrue/falseで操作をきるときに使うよ
 
                              listBox1.Items.Add(tmdate);
+			// The list grows before the new page is selected: under Mono a list that grows
+			// afterwards keeps the rows above the selection scrolled out of view.
+			listBox1.Height = listBox1.Items.Count*18;
+			Height=listBox1.Top+listBox1.Height+6;
 							  listBox1.SelectedIndex=listBox1.Items.Count-1;
 							  
 							  lb1int=listBox1.SelectedIndex;
@@ -325,9 +330,6 @@ henkousw=false;
 			// Pages added from f1's loading flag (b true) keep the current drawing; the others
 			// call f1.kesu().
 			if(b==false){f1.kesu();}
-				
-			listBox1.Height = listBox1.Items.Count*18;
-			Height=99+listBox1.Height+6;
 
 			// Saving last means the three files always describe the list as it stands after the
 			// add.
@@ -359,7 +361,7 @@ henkousw=false;
 			listBox1.Height = listBox1.Items.Count*18;
 			//listBox1のサイズがおかしくなった場合，最低30になるように
 			if(listBox1.Height<18){listBox1.Height=30;}
-			Height=99+listBox1.Height+6;
+			Height=listBox1.Top+listBox1.Height+6;
 
 			//いまの選択項目は？
 			if(listBox1.SelectedItems.Count==0){listBox1.SelectedIndex=0;}
@@ -400,7 +402,7 @@ henkousw=false;
 			
 			//ロードで現れる床
 			listBox1.Height = 18*1+2;
-			Height=99+listBox1.Height+6;
+			Height=listBox1.Top+listBox1.Height+6;
 
             hozon();
         }
@@ -547,7 +549,9 @@ henkousw=false;
             listBox1.FormattingEnabled = true;
             listBox1.ItemHeight = 16;
             listBox1.Location = new System.Drawing.Point(3, 99);
-            listBox1.MinimumSize = new System.Drawing.Size(4, 18);
+            // One row of 16 pixels and the border: under Mono a list with no room for a row
+            // scrolls past its last item when one is selected, and the selection then throws.
+            listBox1.MinimumSize = new System.Drawing.Size(4, 20);
             listBox1.Name = "listBox1";
             listBox1.Size = new System.Drawing.Size(156, 20);
             listBox1.TabIndex = 0;

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using renlabex;
@@ -78,6 +80,41 @@ namespace Board.Tests
 			f1.Stroke(100, 300, 200, 300);
 			Assert.True(Ink(first, 150, 100));
 			Assert.True(Ink(first, 150, 300));
+		}
+
+		// Three pages, each with its own stroke. After Add every row is in view, and a click on the
+		// first row, as Mono's list takes it, then Delete selects the next page and loads its image.
+		[Fact]
+		public void DeletingTheFirstPageSelectsTheNext()
+		{
+			ListBox list = (ListBox)f5.Controls["listBox1"];
+			string[] pages = new string[3];
+			for (int i = 0; i < 3; i++) {
+				if (i > 0)
+					((Button)f5.Controls["buttontuika"]).PerformClick();
+				f1.Stroke(100, 100 + 100 * i, 200, 100 + 100 * i);
+				pages[i] = f1.f5fname;
+			}
+			Application.DoEvents();
+			Assert.True(list.Bottom <= f5.ClientSize.Height);
+			for (int i = 0; i < 3; i++)
+				Assert.InRange(list.GetItemRectangle(i).Top, 0, list.ClientSize.Height - list.ItemHeight);
+
+			MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 10, list.ItemHeight / 2, 0);
+			foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+				typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { click });
+			Assert.Equal(pages[0], f1.f5fname);
+			((Button)f5.Controls["buttondel"]).PerformClick();
+
+			Assert.False(File.Exists(pages[0]));
+			Assert.Equal(new[] { pages[1], pages[2] }, File.ReadAllText("fnamedat.hdd").Split('%'));
+			Assert.Equal(new[] { pages[1], pages[2] }, list.Items.Cast<string>().Select(title => title + ".png"));
+			Assert.Equal(0, list.SelectedIndex);
+			Assert.Equal(pages[1], f1.f5fname);
+			// The board holds the second page's drawing: saved again, that page keeps only its stroke.
+			f1.f5hozon();
+			Assert.True(Ink(pages[1], 150, 200));
+			Assert.False(Ink(pages[1], 150, 100));
 		}
 
 		[Fact]
