@@ -1012,14 +1012,20 @@ namespace RENLABEX
 			if(zg1.GraphPane.XAxis.Scale.Min < defaultXScaleMin)
 			{
 				foreach (GraphPane g in zg1.MasterPane.PaneList)
-					g.XAxis.Scale.Min = zg1.GraphPane.XAxis.Scale.Max - currentZoomWindow;
+				{
+					g.XAxis.Scale.Min = defaultXScaleMin;
+					g.XAxis.Scale.Max = defaultXScaleMin + currentZoomWindow;
+				}
 				return true;
 			}
 			else
 			if (zg1.GraphPane.XAxis.Scale.Max > defaultXScaleMax)
 			{
 				foreach (GraphPane g in zg1.MasterPane.PaneList)
-					g.XAxis.Scale.Max = zg1.GraphPane.XAxis.Scale.Min + currentZoomWindow;
+				{
+					g.XAxis.Scale.Max = defaultXScaleMax;
+					g.XAxis.Scale.Min = defaultXScaleMax - currentZoomWindow;
+				}
 				return true;
 			}
 			
@@ -1434,7 +1440,11 @@ namespace RENLABEX
 		//---------------------------------------------------------------------
 		void selectionChanged(long newSelection)
 		{
-			Curve = GetSelectedValues(newSelection);
+			// A failure code (below 1) leaves the chart as it was.
+			int selected = GetSelectedValues(newSelection);
+			if (selected < 1)
+				return;
+			Curve = selected;
 			startRow = 1;
 			
 			this.zg1.GraphPane.CurveList.Clear();
@@ -1637,6 +1647,9 @@ namespace RENLABEX
 			// The initial view is capped at 50000 ms, which is 50 s.
 			if ((initialXScaleMax - initialXScaleMin) > 50000)
 				initialXScaleMax = initialXScaleMin + 50000;
+			// A zoom under 1000 ms goes back to this range until another zoom is taken.
+			oldScaleMin = initialXScaleMin;
+			oldScaleMax = initialXScaleMax;
 			
 			currentZoomWindow = initialXScaleMax - initialXScaleMin;
 			

@@ -741,16 +741,18 @@ namespace RENLABEX
 
         bool Zg1MouseMoveEvent(ZedGraphControl sender, MouseEventArgs e)
         {
-            // After a pan past either end of the data, the window is rebuilt from the other edge
-            // using the stored width. Returning true tells ZedGraph the event was handled.
+            // After a pan past either end of the data, the window is put back at that end with
+            // the stored width. Returning true tells ZedGraph the event was handled.
             if (zg1.GraphPane.XAxis.Scale.Min < defaultXScaleMin)
             {
-                zg1.GraphPane.XAxis.Scale.Min = zg1.GraphPane.XAxis.Scale.Max - currentZoomWindow;
+                zg1.GraphPane.XAxis.Scale.Min = defaultXScaleMin;
+                zg1.GraphPane.XAxis.Scale.Max = defaultXScaleMin + currentZoomWindow;
                 return true;
             }
             if (zg1.GraphPane.XAxis.Scale.Max > defaultXScaleMax)
             {
-                zg1.GraphPane.XAxis.Scale.Max = zg1.GraphPane.XAxis.Scale.Min + currentZoomWindow;
+                zg1.GraphPane.XAxis.Scale.Max = defaultXScaleMax;
+                zg1.GraphPane.XAxis.Scale.Min = defaultXScaleMax - currentZoomWindow;
                 return true;
             }
             return false;
@@ -1286,7 +1288,10 @@ namespace RENLABEX
         private void selectionChanged(long newSelection)
         {
             // ricostruisce tutto
-            this.curve = GetSelectedValues(newSelection);
+            // A failure code (below 1) leaves the chart as it was.
+            int selected = GetSelectedValues(newSelection);
+            if (selected < 1) return;
+            this.curve = selected;
             // StartRow is the base of the error-bar time positions and is reset with each reload.
             StartRow = 1;
             // tutti i controlli danno problemi..
@@ -1497,6 +1502,9 @@ namespace RENLABEX
             // 5000.
             if (initialXScaleMax - initialXScaleMin > 50000)
                 initialXScaleMax = initialXScaleMin + 50000;
+            // A zoom under 1000 ms goes back to this range until another zoom is taken.
+            oldScaleMin = initialXScaleMin;
+            oldScaleMax = initialXScaleMax;
 
             this.currentZoomWindow = this.initialXScaleMax - this.initialXScaleMin;
             this.scrollBarEx1.Maximum = (int)(this.defaultXScaleMax);

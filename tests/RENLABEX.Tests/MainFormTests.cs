@@ -218,6 +218,45 @@ namespace RENLABEX.Tests
 			}
 		}
 
+		private static void call(Form chart, string method, params object[] args)
+		{
+			chart.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, args);
+		}
+
+		// A zoom under a second is undone, back to the range shown before it, also when it is the
+		// first zoom after the chart opened.
+		[Fact]
+		public void AZoomUnderASecondIsUndone()
+		{
+			for (int type = 1; type <= 2; type++) {
+				form.openSelectedChart(mikFile, type, 3, chartRect());
+				Form chart = form.ActiveMdiChild;
+				Scale x = chartOf(chart).GraphPane.XAxis.Scale;
+				double min = x.Min, max = x.Max;
+				x.Min = 1000;
+				x.Max = 1500;
+				call(chart, "Zg1ZoomEvent", null, null, null);
+				Assert.Equal(new[] { min, max }, new[] { x.Min, x.Max });
+				Assert.True(x.MajorStep > 0);
+				chart.Close();
+			}
+		}
+
+		// A selection that holds no column that can be drawn (here the error column alone) leaves
+		// the chart as it was, in both types.
+		[Fact]
+		public void ASelectionWithNothingToDrawKeepsTheChart()
+		{
+			for (int type = 1; type <= 2; type++) {
+				form.openSelectedChart(mikFile, type, 3, chartRect());
+				Form chart = form.ActiveMdiChild;
+				call(chart, "selectionChanged", 1L << 14);
+				Application.DoEvents();
+				Assert.Equal(2, chartOf(chart).MasterPane.PaneList.Sum(p => p.CurveList.Count));
+				chart.Close();
+			}
+		}
+
 		[Fact]
 		public void ChoosingALanguageInTheMenuChangesTheTexts()
 		{
