@@ -128,7 +128,7 @@ timer2.Enabled=false;
             string titledatst="";
             int t;
             for (t=0;t<namae.Count;t++){
-                // A title containing a backquote would split into two titles when it is read back.
+                // Titles hold no backquote (namaehenkou leaves it out), so each reads back whole.
                 titledatst=titledatst+namae[t]+'`';
             }
             // 最後の区切り文字を取り除く
@@ -170,6 +170,8 @@ timer2.Enabled=false;
                     // 文字列を区切り文字で分割
                     namae.AddRange( readsttitledat.Split('`') );
                 }
+                // An empty file holds the one page left, with an empty title.
+                else namae.Add("");
 
                 if(namae.Count>0){
                     int t;
@@ -438,8 +440,9 @@ henkousw=false;
 			// reloading the image during a rename.
 			henkousw=true;
             //ノートタイトルの変更
-            listBox1.Items[listBox1.SelectedIndex]=textBox1.Text;
-            namae[listBox1.SelectedIndex] = textBox1.Text;
+            // A backquote separates the titles in titledat, so it is left out of a title.
+            listBox1.Items[listBox1.SelectedIndex]=textBox1.Text.Replace("`","");
+            namae[listBox1.SelectedIndex] = textBox1.Text.Replace("`","");
             henkousw=false;
 			//保存
             hozon();

@@ -34,25 +34,40 @@ namespace Board.Tests
 		{
 			Directory.CreateDirectory(folder);
 			Environment.CurrentDirectory = folder;
+			Start();
+		}
+
+		void Start()
+		{
 			f1 = new Board();
 			f1.Show();
 			// The page list's first start replaces its page on a timer tick.
-			for (int i = 0; i < 25; i++) {
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
+			Wait();
 			foreach (Form f in Application.OpenForms)
 				if (f is Form5)
 					f5 = f;
 		}
 
-		public void Dispose()
+		static void Wait()
+		{
+			for (int i = 0; i < 25; i++) {
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+		}
+
+		void Stop()
 		{
 			f1.tegakikaijo();
 			// Mono leaves the owned palette and page list open when the board closes.
 			while (Application.OpenForms.Count > 0)
 				Application.OpenForms[0].Close();
 			Application.DoEvents();
+		}
+
+		public void Dispose()
+		{
+			Stop();
 			Environment.CurrentDirectory = keep;
 			Directory.Delete(folder, true);
 		}
@@ -115,6 +130,47 @@ namespace Board.Tests
 			f1.f5hozon();
 			Assert.True(Ink(pages[1], 150, 200));
 			Assert.False(Ink(pages[1], 150, 100));
+		}
+
+		// Titles come back after a restart in line with their pages: the only page's empty title,
+		// and a title typed with a backquote, the separator of titledat.hdd, which it drops.
+		[Fact]
+		public void TitlesComeBackAfterARestart()
+		{
+			Func<ListBox> list = () => (ListBox)f5.Controls["listBox1"];
+			Action<string> rename = text => {
+				TextBox title = (TextBox)f5.Controls["textBox1"];
+				title.Text = text;
+				title.Modified = true;
+				Wait();
+			};
+			rename("");
+			Stop();
+			Start();
+			Assert.Equal(new[] { "" }, list().Items.Cast<string>());
+
+			rename("a`b");
+			string first = f1.f5fname;
+			((Button)f5.Controls["buttontuika"]).PerformClick();
+			string second = list().Items[1].ToString();
+			Stop();
+			Start();
+			Assert.Equal(new[] { "ab", second }, list().Items.Cast<string>());
+			list().SelectedIndex = 0;
+			Assert.Equal(first, f1.f5fname);
+		}
+
+		// The palette shows its eraser check box, and a stroke drawn with it rubs the ink out.
+		[Fact]
+		public void ThePalettesEraserRubsOut()
+		{
+			Form f3 = Application.OpenForms.OfType<Form3>().Single();
+			CheckBox eraser = (CheckBox)f3.Controls["checkBoxdel"];
+			Assert.True(eraser.Bottom <= f3.ClientSize.Height);
+			f1.Stroke(100, 100, 200, 100);
+			eraser.Checked = true;
+			f1.Stroke(100, 100, 200, 100);
+			Assert.False(Ink(f1.f5fname, 150, 100));
 		}
 
 		[Fact]
