@@ -160,19 +160,28 @@ e.Graphics.DrawRectangle(blackPen, rect);
 			e.Graphics.FillRectangle(LinearGradientBrushLog, 0, 0, lblPane.Width, lblPane.Height);
 			var myPen = new Pen(lblColor1.BackColor, selLineWidth);
 			e.Graphics.DrawLine(myPen, 0, 50, lblPane.Width, 10);
+			myPen.Dispose();
 			myPen = new Pen(lblColor2.BackColor, selLineWidth);
 			e.Graphics.DrawLine(myPen, 0, 60, lblPane.Width, 20);
+			myPen.Dispose();
 			myPen = new Pen(lblColor3.BackColor, selLineWidth);
 			e.Graphics.DrawLine(myPen, 0, 70, lblPane.Width, 30);
+			myPen.Dispose();
 			myPen = new Pen(lblColor4.BackColor, selLineWidth);
 			e.Graphics.DrawLine(myPen, 0, 80, lblPane.Width, 40);
+			myPen.Dispose();
 			myPen = new Pen(lblColor5.BackColor, selLineWidth);
 			e.Graphics.DrawLine(myPen, 0, 90, lblPane.Width, 50);
+			myPen.Dispose();
 			myPen = new Pen(lblColor6.BackColor, selLineWidth);
 			e.Graphics.DrawLine(myPen, 0, 100, lblPane.Width, 60);
+			myPen.Dispose();
 			myPen = new Pen(lblCursor.BackColor, selLineWidth);
 			// The cursor is a vertical line at x=100 across the full height.
 			e.Graphics.DrawLine(myPen, 100, 0, 100, lblPane.Height);
+			myPen.Dispose();
+			blackPen.Dispose();
+			LinearGradientBrushLog.Dispose();
 		}
 		void LblPane1DoubleClick(object sender, EventArgs e)
 		{
@@ -282,6 +291,8 @@ e.Graphics.DrawRectangle(blackPen, rect);
 			Program.curveLineWidth = selLineWidth;
 			// The chart pane colour always follows the second background shade.
 			Program.PaneColor = Program.ChartColor2;
+			regColors.Close();
+			regBase.Close();
 		}
 		void DefaultLightButtonClick(object sender, EventArgs e)
 		{

@@ -452,6 +452,7 @@ namespace RENLABEX
 			bottomLabel.BackColor = Program.ChartColor2;
 
 			masterPane.AxisChange(g);
+			g.Dispose();
 			AlignPanes(masterPane);
 		}
 
@@ -1141,6 +1142,9 @@ namespace RENLABEX
 			    MyMargin.Width = (int)((double)img.Width / (double)img.Height * MyMargin.Height);
 			}
 			e.Graphics.DrawImage(sliceBitmap, MyMargin);
+			sliceBitmap.Dispose();
+			img.Dispose();
+			titleFont.Dispose();
 
 		}
 
@@ -1556,6 +1560,8 @@ namespace RENLABEX
 			{
 				System.Windows.Forms.MessageBox.Show(Program.rm.GetString("Select1Var"), Program.productName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.readyToLeave = false;
+				MyConfigKey.Close();
+				baseRegistryKey.Close();
 				return true;
 			}
 
@@ -1563,6 +1569,8 @@ namespace RENLABEX
 			MyConfigKey.SetValue("ColMask", Program.DefaultColmask, RegistryValueKind.DWord);
 			Program.useInterpolation = checkBox1.Checked;
 			MyConfigKey.SetValue("UseInterpolation", Program.useInterpolation, RegistryValueKind.DWord);
+			MyConfigKey.Close();
+			baseRegistryKey.Close();
 
 			// This updates the program-wide factor only. This window keeps its local copy.
 			if (Program.useInterpolation)

@@ -549,7 +549,9 @@ namespace RENLABEX
         void loadErrLabels(int count)
         {
             // count 0 means no errors or errors disabled, and -1 marks an old file. In both cases
-            // a single label explains the empty pane.
+            // a single label explains the empty pane. The labels of an earlier call go first.
+            foreach (Control old in lblError)
+                if (old != null) old.Dispose();
             if (count < 1)
             {
                 lblError[0] = new System.Windows.Forms.Label();
@@ -1000,6 +1002,9 @@ namespace RENLABEX
             else
                 newRect.Width = (int)(((double)img.Width / (double)img.Height) * newRect.Height);
             e.Graphics.DrawImage(bmp, newRect);
+            bmp.Dispose();
+            img.Dispose();
+            f.Dispose();
         }
 
         void PrintDocument1BeginPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
@@ -1300,6 +1305,8 @@ namespace RENLABEX
             zg1.GraphPane.YAxisList.Clear();
             zg1.GraphPane.Y2AxisList.Clear();
             zg1.Controls.Clear();
+            lblCursor[0].Dispose();
+            lblCursor[7].Dispose();
             zg1.AxisChange();
             zg1.Refresh();
             zg1.Invalidate();
@@ -1426,6 +1433,8 @@ namespace RENLABEX
                                     Program.productName, MessageBoxButtons.OK,
                                     MessageBoxIcon.Warning);
                 this.readyToLeave = false;
+                prefs.Close();
+                rk.Close();
                 return true;
             }
             //aggiorna il valore del default mask globale
@@ -1436,6 +1445,8 @@ namespace RENLABEX
 
             Program.useInterpolation = checkBox1.Checked;
             prefs.SetValue("UseInterpolation", Program.useInterpolation, RegistryValueKind.DWord);
+            prefs.Close();
+            rk.Close();
 
             // Uses the same point counts as CheckBox1CheckedChanged: 10 per sample with
             // interpolation, 1 without.

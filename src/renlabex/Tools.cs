@@ -342,9 +342,11 @@ namespace RENLABEX
 				subkey=null;
 			if (subkey !=null){
 				returnValue=(string)subkey.GetValue(fileID.ToString(),null);
+				subkey.Close();
 			}else{
 				returnValue=null;
 			}
+			if (mm_key1!=null) mm_key1.Close();
 			return returnValue; 
 		}
 		
@@ -465,7 +467,7 @@ namespace RENLABEX
 				Program.showEcuMessages=true;
 			if (subkey != null)
 			{
-				if ((int)subkey.GetValue("UseInterpolation",1)==1)
+				if ((int)subkey.GetValue("UseInterpolation",0)==1)
 					Program.useInterpolation=true;
 				else
 					Program.useInterpolation=false;
@@ -898,8 +900,9 @@ namespace RENLABEX
 			else
 				messageMask=0;
 			int displayMask=(errorMask|messageMask);
+			StreamReader sr=null;
 			try {
-				StreamReader sr=new StreamReader(File.OpenRead(fileName));
+				sr=new StreamReader(File.OpenRead(fileName));
 				while (!sr.EndOfStream) {
 					int ecuErrors=0;
 					string myLine=sr.ReadLine();
@@ -1043,6 +1046,7 @@ namespace RENLABEX
 					MessageBox.Show(Program.rm.GetString("FileLineErrors"),Program.productName,MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return (true);
 			}catch (Exception err){
+				if (sr!=null) sr.Close();
 				MessageBox.Show (err.Message,Program.productName,MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return(false);
 			} 
